@@ -1,7 +1,5 @@
 using System.Collections.Generic;
-using System.IO;
 using System.Linq;
-using System.Text.Json;
 using TMPro;
 using UnityEngine;
 using Xunit;
@@ -133,24 +131,6 @@ public class JobTests : Play
         Assert.Contains("TimeForQuiz: Time for the quiz!", shown);
         Assert.Contains("scene GameScene", Do("wait 9.8", "show"));
         Assert.Contains("scene Quiz", Do("wait 0.4", "show"));
-    }
-
-    /// <summary>Answers each question shown, right or wrong, by the text of its buttons; returns the questions asked.</summary>
-    protected List<string> AnswerAll(bool right)
-    {
-        var questions = JsonSerializer.Deserialize<List<QuestionsAndAnswer>>(File.ReadAllText("QnA.json"), new JsonSerializerOptions { IncludeFields = true });
-        var asked = new List<string>();
-        while (GameObject.Find("Question") != null)
-        {
-            string question = Find<TMP_Text>("Question").text;
-            QuestionsAndAnswer qna = questions.Single(q => q.question == question);
-            asked.Add(question);
-            Assert.Equal($"QUESTION {asked.Count}/10", Find<TMP_Text>("QuestionCount").text);
-            int button = Enumerable.Range(1, 4).First(i =>
-                (Find<TMP_Text>($"Answer{i}Text").text == qna.answers[qna.correctAnswer]) == right);
-            Assert.Contains("sound buttonClick", Do($"click Answer{button}"));
-        }
-        return asked;
     }
 
     [Fact]

@@ -1,5 +1,9 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
+using System.Linq;
+using System.Text.Json;
+using TMPro;
 using UnityEngine;
 using Xunit;
 
@@ -24,11 +28,31 @@ public abstract class Play : IDisposable
         output.GetStringBuilder().Clear();
         foreach (string command in commands)
             Host.Do(command);
-        return output.ToString();
+        return Printed;
     }
+
+    protected string Printed => output.ToString();
 
     /// <summary>Walks on along +Z for the time it takes to reach the next animal's trigger, then stops.</summary>
     protected string WalkToNextAnimal(bool first) => Do("axis Vertical 1", first ? "wait 2" : "wait 2.28", "axis Vertical 0");
+
+    /// <summary>Answers each question shown, right or wrong, by the text of its buttons; returns the questions asked.</summary>
+    protected List<string> AnswerAll(bool right)
+    {
+        var questions = JsonSerializer.Deserialize<List<QuestionsAndAnswer>>(File.ReadAllText("QnA.json"), new JsonSerializerOptions { IncludeFields = true });
+        var asked = new List<string>();
+        while (GameObject.Find("Question") != null)
+        {
+            string question = Find<TMP_Text>("Question").text;
+            QuestionsAndAnswer qna = questions.Single(q => q.question == question);
+            asked.Add(question);
+            Assert.Equal($"QUESTION {asked.Count}/10", Find<TMP_Text>("QuestionCount").text);
+            int button = Enumerable.Range(1, 4).First(i =>
+                (Find<TMP_Text>($"Answer{i}Text").text == qna.answers[qna.correctAnswer]) == right);
+            Assert.Contains("sound buttonClick", Do($"click Answer{button}"));
+        }
+        return asked;
+    }
 
     protected static T Find<T>(string name) => GameObject.Find(name).GetComponent<T>();
 
