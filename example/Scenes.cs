@@ -155,11 +155,14 @@ public static class Scenes
         minimap.gameObject.AddComponent<Camera>();
     }
 
+    /// <summary>The quiz's questions, read from src/QnA.json.</summary>
+    public static List<QuestionsAndAnswer> Questions() => JsonSerializer.Deserialize<List<QuestionsAndAnswer>>(
+        File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "QnA.json")), new JsonSerializerOptions { IncludeFields = true });
+
     public static void Quiz()
     {
         var quizManager = Make("QuizManager", null).AddComponent<QuizManager>();
-        quizManager.QnA = JsonSerializer.Deserialize<List<QuestionsAndAnswer>>(
-            File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "QnA.json")), new JsonSerializerOptions { IncludeFields = true });
+        quizManager.QnA = Questions();
 
         GameObject canvas = Make("Canvas", null, true);
         GameObject qna = Make("QnA", canvas, true);

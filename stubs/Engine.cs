@@ -135,11 +135,11 @@ namespace UnityEngine
     {
         public string name;
 
-        public static T Instantiate<T>(T original) where T : Object
+        /// <summary>Copies the component's object with its children and components; returns the copy's component.</summary>
+        public static T Instantiate<T>(T original) where T : Component
         {
-            GameObject from = original as GameObject ?? ((Component)(Object)original).gameObject;
-            GameObject copy = Copy(from, null);
-            return original is GameObject ? (T)(Object)copy : (T)(Object)copy.components[from.components.IndexOf((Component)(Object)original)];
+            GameObject copy = Copy(original.gameObject, null);
+            return (T)copy.components[original.gameObject.components.IndexOf(original)];
         }
 
         static GameObject Copy(GameObject from, Transform parent)
@@ -167,7 +167,7 @@ namespace UnityEngine
             return copy;
         }
 
-        public static void DontDestroyOnLoad(Object target) => (target as GameObject ?? ((Component)target).gameObject).kept = true;
+        public static void DontDestroyOnLoad(Object target) => ((GameObject)target).kept = true;
     }
 
     public class GameObject : Object

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Text.Json;
 using TMPro;
 using UnityEngine;
 using Xunit;
@@ -39,7 +38,7 @@ public abstract class Play : IDisposable
     /// <summary>Answers each question shown, right or wrong, by the text of its buttons; returns the questions asked.</summary>
     protected List<string> AnswerAll(bool right)
     {
-        var questions = JsonSerializer.Deserialize<List<QuestionsAndAnswer>>(File.ReadAllText("QnA.json"), new JsonSerializerOptions { IncludeFields = true });
+        List<QuestionsAndAnswer> questions = Scenes.Questions();
         var asked = new List<string>();
         while (GameObject.Find("Question") != null)
         {
