@@ -67,9 +67,10 @@ public static class Host
                         field.text = value;
                     break;
                 case "press":
-                    Input.SetKey(Enum.Parse<KeyCode>(rest), true);
+                    KeyCode key = Enum.Parse<KeyCode>(rest);
+                    Input.SetKey(key, true);
                     Frames(1);
-                    Input.SetKey(Enum.Parse<KeyCode>(rest), false);
+                    Input.SetKey(key, false);
                     return;
                 case "hold":
                 case "release":
