@@ -57,7 +57,7 @@ public class ButtonsManager : MonoBehaviour
 
     public void RateUs()
     {
-        Application.OpenURL("www.google.com");
+        Application.OpenURL("https://www.google.com");
     }
 
     public void changeQuality()
@@ -77,12 +77,11 @@ public class ButtonsManager : MonoBehaviour
     }
 
     /// <summary>
-    /// Flips the current state instead of reading the dropdown, so calling it twice returns to the
-    /// start.
+    /// Applies the dropdown's choice: option 0 is fullscreen, option 1 windowed.
     /// </summary>
     public void changeWindowMode()
     {
-        if (Screen.fullScreen)
+        if (windowMode.value == 1)
             Screen.fullScreen = false;
         else
             Screen.fullScreen = true;

@@ -29,6 +29,7 @@ namespace UnityEngine
             Cursor.lockState = CursorLockMode.None;
             Cursor.visible = true;
             Screen.SetResolution(1920, 1080, true);
+            Screen.EndFrame();
             QualitySettings.SetQualityLevel(2);
             PlayerPrefs.Reload();
             SceneManager.Reset();
@@ -55,6 +56,7 @@ namespace UnityEngine
                     c.Step();
             SendAll("LateUpdate");
             Input.EndFrame();
+            Screen.EndFrame();
             return LoadScene();
         }
 

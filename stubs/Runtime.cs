@@ -69,16 +69,26 @@ namespace UnityEngine
         }
     }
 
+    /// <summary>A change takes effect when the frame ends; until then the old size and mode are read.</summary>
     public static class Screen
     {
         public static int width, height;
-        public static bool fullScreen;
+        static bool full;
+        static (int width, int height, bool full)? next;
 
-        public static void SetResolution(int width, int height, bool fullscreen)
+        public static bool fullScreen
         {
-            Screen.width = width;
-            Screen.height = height;
-            fullScreen = fullscreen;
+            get => full;
+            set => next = (next?.width ?? width, next?.height ?? height, value);
+        }
+
+        public static void SetResolution(int width, int height, bool fullscreen) => next = (width, height, fullscreen);
+
+        internal static void EndFrame()
+        {
+            if (next != null)
+                (width, height, full) = next.Value;
+            next = null;
         }
     }
 

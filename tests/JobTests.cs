@@ -14,7 +14,7 @@ public class JobTests : Play
         Host.Start();
         Assert.Contains("scene Quiz", Do("click Quiz", "show"));
         Host.Start();
-        Assert.Contains("open www.google.com", Do("click RateUs"));
+        Assert.Contains("open https://www.google.com", Do("click RateUs"));
         Do("click Quit");
         Assert.True(Application.quitRequested);
     }
@@ -23,6 +23,7 @@ public class JobTests : Play
     public void J02_SettingsChangeAndRestore()
     {
         List<Sound> sounds = Find<AudioManager>("AudioManager").sounds;
+        Assert.Contains("screen 1920x1080 fullscreen", Do("click Restore", "show"));
         string shown = Do("select Quality 0", "select Resolution 2", "slide Volume 0.3", "show");
         Assert.Contains("screen 800x600 windowed, quality 0", shown);
         Assert.Contains("WindowMode: Windowed", shown);
